@@ -1,5 +1,4 @@
 using System;
-using ObroVik.Deployment;
 using ObroVik.Projects.Common;
 
 namespace ObroVik.Deployment.Example

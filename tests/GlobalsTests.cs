@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Threading;
 using Microsoft.Win32;
-using ObroVik.Deployment;
 using ObroVik.Projects.Common;
 using Xunit;
 
